@@ -272,7 +272,7 @@ namespace CalendarNotepad
 
         private void cmsHelp_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("notepad.exe", Application.StartupPath + "\\readme.txt");
+            System.Diagnostics.Process.Start("notepad.exe", Path.Combine(Application.StartupPath, "readme.txt"));
         }
         #endregion
 

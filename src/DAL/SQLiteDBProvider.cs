@@ -13,7 +13,7 @@ namespace CalendarNotepad.DAL
     internal class SQLiteDBProvider : IDataProvider
     {
         // connectionString
-        private string _strConn = "Data Source=" + Application.StartupPath + "\\CEvent.dll";
+        private string _strConn = "Data Source=" + System.IO.Path.Combine(Application.StartupPath, "CEvent.dll");
         /// <summary>
         /// Replaced on every OpenConn call. When an operation throws, CloseConn is skipped and the
         /// connection is left open until it is collected.
@@ -216,9 +216,9 @@ namespace CalendarNotepad.DAL
 
                 using (SQLiteDataReader reader = _cmd.ExecuteReader())
                 {
-                    // HasRows only reports whether rows exist; the reader has not been moved to
-                    // the first row before PopulateFromReader reads its columns.
-                    if (reader != null && reader.HasRows)
+                    // Read moves the reader to the first row before PopulateFromReader reads its
+                    // columns.
+                    if (reader != null && reader.Read())
                         item = PopulateFromReader(reader);
                 }
             }
@@ -243,7 +243,7 @@ namespace CalendarNotepad.DAL
 
                 using (SQLiteDataReader reader = _cmd.ExecuteReader())
                 {
-                    if (reader != null && reader.HasRows)
+                    if (reader != null && reader.Read())
                         item = PopulateFromReader(reader);
                 }
             }
@@ -327,10 +327,9 @@ namespace CalendarNotepad.DAL
                 _cmd.CommandText = "UPDATE Alarm SET alarmdate = ? WHERE id = ?";
                 _cmd.Parameters.Add(new SQLiteParameter());
                 _cmd.Parameters.Add(new SQLiteParameter());
-                // The time is written with the default DateTime.ToString format of the current
-                // culture, not yyyy-MM-dd HH:mm:ss as in InsertAlarm. Stored rows can therefore
-                // differ in format, and the alarm check in InsertAlarm compares the text exactly.
-                _cmd.Parameters[0].Value = alarm.AlarmDate.ToString();
+                // The time is written as yyyy-MM-dd HH:mm:ss, as in InsertAlarm, whose duplicate
+                // check compares the text exactly.
+                _cmd.Parameters[0].Value = alarm.AlarmDate.ToString("yyyy-MM-dd HH:mm:ss");
                 _cmd.Parameters[1].Value = alarm.Id.ToString();
 
                 _cmd.ExecuteNonQuery();
