@@ -48,6 +48,11 @@ namespace CalendarNotepad.Tests
             return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
+        public static void Click(Form form, string button)
+        {
+            Field<Button>(form, button).PerformClick();
+        }
+
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, Any).Invoke(o, args);
@@ -73,10 +78,10 @@ namespace CalendarNotepad.Tests
         }
 
         /// <summary>
-        /// An HTTP server on 127.0.0.1 that all web requests go to; it answers each with body and
-        /// appends the request lines to the returned builder.
+        /// An HTTP server on 127.0.0.1 that all web requests go to; it answers /ds_ver.php with version
+        /// and any other request with body, and appends the request lines to the returned builder.
         /// </summary>
-        public static StringBuilder Serve(string body)
+        public static StringBuilder Serve(string body, string version = "")
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -89,10 +94,11 @@ namespace CalendarNotepad.Tests
                     using (NetworkStream stream = client.GetStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        for (string line = reader.ReadLine(); !string.IsNullOrEmpty(line); line = reader.ReadLine())
+                        string request = reader.ReadLine();
+                        for (string line = request; !string.IsNullOrEmpty(line); line = reader.ReadLine())
                             lock (requests)
                                 requests.AppendLine(line);
-                        byte[] data = Encoding.UTF8.GetBytes(body);
+                        byte[] data = Encoding.UTF8.GetBytes(request.Contains("/ds_ver.php") ? version : body);
                         byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml; charset=utf-8\r\nConnection: close\r\nContent-Length: " + data.Length + "\r\n\r\n");
                         stream.Write(head, 0, head.Length);
                         stream.Write(data, 0, data.Length);
