@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace CalendarNotepad
 {
     /// <summary>
-    /// RichTextBox that appends text in its own colours and inserts pictures, both as RTF.
+    /// RichTextBox that appends text in its own colours and inserts pictures as RTF.
     /// </summary>
     public class ExRichTextBox : RichTextBox
     {
