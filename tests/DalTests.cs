@@ -18,6 +18,7 @@ namespace CalendarNotepad.Tests
         {
             DateTime day = new DateTime(2026, 3, 7, 15, 30, 0);
             _db.InsertUpdate(new CItem { PostDate = day, Content = "first" });
+            _db.InsertUpdate(new CItem { PostDate = day, Content = "" });
             _db.InsertUpdate(new CItem { PostDate = day.Date, Content = "second" });
 
             CItem item = Assert.Single(_db.GetList());

@@ -15,8 +15,8 @@ namespace CalendarNotepad.DAL
         // connectionString
         private string _strConn = "Data Source=" + System.IO.Path.Combine(Application.StartupPath, "CEvent.dll");
         /// <summary>
-        /// Replaced on every OpenConn call. When an operation throws, CloseConn is skipped and the
-        /// connection is left open until it is collected.
+        /// Replaced on every OpenConn call and closed by CloseConn when the operation ends, also when
+        /// it throws.
         /// </summary>
         private SQLiteConnection _conn = null;
         private SQLiteCommand _cmd = null;
@@ -82,7 +82,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         /// <summary>
@@ -112,7 +115,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         /// <summary>
@@ -129,9 +135,8 @@ namespace CalendarNotepad.DAL
                 _cmd.Parameters.Add(parameter1);
                 parameter1.Value = item.PostDate.ToString("yyyy-MM-dd");
                 object result = _cmd.ExecuteScalar();
-                // A row whose content is empty counts as missing, so the day gets a second row
-                // inserted instead of the existing one being updated.
-                if (result == null || string.IsNullOrEmpty(result.ToString()))
+                // Only a day with no row gets one inserted; a row with empty content is updated.
+                if (result == null)
                 {
                     _cmd.CommandText = "INSERT INTO [CEvent] ([pdate], [content]) VALUES (?, ?)";
                     // The SELECT left its date parameter attached, so the list is cleared before
@@ -165,7 +170,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         /// <summary>
@@ -197,7 +205,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         /// <summary>
@@ -226,7 +237,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
             return item;
         }
 
@@ -251,7 +265,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
             return item;
         }
 
@@ -279,7 +296,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
             return lst;
         }
 
@@ -313,7 +333,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         /// <summary>
@@ -338,7 +361,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         public void DeleteAlarm(int id)
@@ -356,7 +382,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         public void DeleteAlarmByEventId(int cid)
@@ -374,7 +403,10 @@ namespace CalendarNotepad.DAL
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
         }
 
         public List<Alarm> GetAlarmList()
@@ -384,19 +416,23 @@ namespace CalendarNotepad.DAL
             try
             {
                 _cmd.CommandText = "SELECT * FROM Alarm";
-                // This reader is not disposed before CloseConn runs.
-                SQLiteDataReader reader = _cmd.ExecuteReader();
-                if (reader != null && reader.HasRows)
+                using (SQLiteDataReader reader = _cmd.ExecuteReader())
                 {
-                    while (reader.Read())
-                        lst.Add(PopulateAlarmFromReader(reader));
+                    if (reader != null && reader.HasRows)
+                    {
+                        while (reader.Read())
+                            lst.Add(PopulateAlarmFromReader(reader));
+                    }
                 }
             }
             catch (Exception)
             {
                 throw;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
             return lst;
         }
 
@@ -411,18 +447,23 @@ namespace CalendarNotepad.DAL
                 _cmd.CommandText = "SELECT * FROM Alarm WHERE CID  = ?";
                 _cmd.Parameters.Add(new SQLiteParameter());
                 _cmd.Parameters[0].Value = id;
-                SQLiteDataReader reader = _cmd.ExecuteReader();
-                if (reader != null && reader.HasRows)
+                using (SQLiteDataReader reader = _cmd.ExecuteReader())
                 {
-                    while (reader.Read())
-                        lst.Add(PopulateAlarmFromReader(reader));
+                    if (reader != null && reader.HasRows)
+                    {
+                        while (reader.Read())
+                            lst.Add(PopulateAlarmFromReader(reader));
+                    }
                 }
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            CloseConn();
+            finally
+            {
+                CloseConn();
+            }
             return lst;
         }
 
