@@ -162,8 +162,8 @@ namespace CalendarNotepad
             taskbarNotifier1.TitleRectangle = new Rectangle(14, 14, 70, 20);
             taskbarNotifier1.ContentRectangle = new Rectangle(20, 44, 204, 85);
             // TooltipDelay is in seconds, so 5 becomes 5000 ms on screen.
-            int toolTip = int.Parse(_ini.IniReadValue("Settings", "TooltipDelay"));
-            taskbarNotifier1.Show("事件提醒", content, 500, toolTip * 1000, 500);
+            int tooltipDelay = int.Parse(_ini.IniReadValue("Settings", "TooltipDelay"));
+            taskbarNotifier1.Show("事件提醒", content, 500, tooltipDelay * 1000, 500);
             taskbarNotifier1.ContentClickable = false;
         }
         System.Threading.Thread _alarmThread;
@@ -234,8 +234,8 @@ namespace CalendarNotepad
             int freshTime= int.Parse( _ini.IniReadValue("Settings", "WRfreshTime"));
             DateTime now = DateTime.Now;
             int min = now.Minute;
-            int second = now.Hour;
-            if (min == 0&&second%freshTime==0)
+            int hour = now.Hour;
+            if (min == 0&&hour%freshTime==0)
                 InitWeather();
            
         }
@@ -280,20 +280,18 @@ namespace CalendarNotepad
         private Bitmap GetEmbeddedImage(string name)
         {
             System.IO.Stream imgStream = null;
-            Assembly dotNetSkinEngineAssembly = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
             try
             {
-                imgStream = dotNetSkinEngineAssembly.GetManifestResourceStream("CalendarNotepad.resources." + name);
+                imgStream = assembly.GetManifestResourceStream("CalendarNotepad.resources." + name);
             }
             catch { }
             // GetManifestResourceStream returns null for an unknown name, so unknown icons fall
             // back to weathernopic.gif.
             if (imgStream == null)
-                imgStream = dotNetSkinEngineAssembly.GetManifestResourceStream("CalendarNotepad.resources.weathernopic.gif");
+                imgStream = assembly.GetManifestResourceStream("CalendarNotepad.resources.weathernopic.gif");
 
-            Bitmap mapRtn;
-            mapRtn = new Bitmap(imgStream);
-            return mapRtn;
+            return new Bitmap(imgStream);
         }
         private void InitWeather()
         {
