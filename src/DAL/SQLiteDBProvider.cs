@@ -319,14 +319,13 @@ namespace CalendarNotepad.DAL
                 // different times. An alarm with the same note id and the same second is skipped.
                 _cmd.Parameters[1].Value = a.AlarmDate.ToString("yyyy-MM-dd HH:mm:ss");
                 object o = _cmd.ExecuteScalar();
-                int n;
                 if (o == null || string.IsNullOrEmpty(o.ToString()))
                 {
                     // The INSERT reuses the two parameters still bound from the SELECT, so the cid
                     // and time need no new assignment. Clearing Parameters before this line would
                     // leave the placeholders without values.
                     _cmd.CommandText = "INSERT INTO Alarm(cid, alarmdate) VALUES (?, ?)";
-                    n = _cmd.ExecuteNonQuery();
+                    _cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception)
